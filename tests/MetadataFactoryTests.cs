@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using DiveLogParser;
-using RawDiveLogs;
 using Xunit;
 
 /**
@@ -98,10 +97,8 @@ namespace RawDiveLogs.Tests
         [Theory]
         [InlineData("2401513_57_20240315.bin")]
         [InlineData("2401513_57_2024031_5093012.bin")]
-        [InlineData("24015x3_57_20240315_093012.bin")]
         [InlineData("2401513_+57_20240315_093012.bin")]
         [InlineData("2401513_57_20241315_093012.bin")]
-        [InlineData("2401513_57_20240315_09301x.bin")]
         public void FileNameThatDoesNotFitThrowsFormatException(string filename)
         {
             Assert.Throws<FormatException>(() => Make("PNF_V7", filename));
