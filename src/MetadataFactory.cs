@@ -12,7 +12,7 @@ namespace RawDiveLogs
         {
             // The switch matches the exact type string, so any unlisted version string, including
             // a later one, falls through to empty selective metadata.
-            switch ((rawDiveLogType.Type))
+            switch (rawDiveLogType.Type)
             {
                 // Only V7 and V8 read a serial number from the file name; later versions build
                 // their record without one.
@@ -125,11 +125,10 @@ namespace RawDiveLogs
         {
             // The start time is stored as a uint Unix timestamp, which matches the uint type that
             // the DiveStartTime getter casts back to.
-            UInt32 start_time = diveStartTime.ToUnixTimeStamp();
             return new PNFv9MetaData(
                 diveNumber,
                 hardwareType,
-                start_time,
+                diveStartTime.ToUnixTimeStamp(),
                 0,
                 dbVersion
             );
@@ -137,11 +136,10 @@ namespace RawDiveLogs
 
         public static IDiveLogMetaData MakePNF10MetaData(UInt32 diveNumber, DateTime diveStartTime, UInt32 dbVersion, string hardwareType = "")
         {
-            UInt32 start_time = diveStartTime.ToUnixTimeStamp();
             return new PNFv10MetaData(
                 diveNumber,
                 hardwareType,
-                start_time,
+                diveStartTime.ToUnixTimeStamp(),
                 0,
                 dbVersion
             );
@@ -149,12 +147,10 @@ namespace RawDiveLogs
 
         public static IDiveLogMetaData MakePNF11MetaData(UInt32 diveNumber, DateTime diveStartTime, UInt32 dbVersion, string hardwareType = "")
         {
-            UInt32 start_time = diveStartTime.ToUnixTimeStamp();
-            return new
-              PNFv11MetaData(
+            return new PNFv11MetaData(
                 diveNumber,
                 hardwareType,
-                start_time,
+                diveStartTime.ToUnixTimeStamp(),
                 0,
                 dbVersion
             );
@@ -162,12 +158,10 @@ namespace RawDiveLogs
 
         public static IDiveLogMetaData MakePNF12MetaData(UInt32 diveNumber, DateTime diveStartTime, UInt32 dbVersion, string hardwareType = "")
         {
-            UInt32 start_time = diveStartTime.ToUnixTimeStamp();
-            return new
-              PNFv12MetaData(
+            return new PNFv12MetaData(
                 diveNumber,
                 hardwareType,
-                start_time,
+                diveStartTime.ToUnixTimeStamp(),
                 0,
                 dbVersion
             );
@@ -179,11 +173,10 @@ namespace RawDiveLogs
         /// </summary>
         public static IDiveLogMetaData MakePNF13MetaData(UInt32 diveNumber, DateTime diveStartTime, UInt32 dbVersion, string hardwareType = "")
         {
-            UInt32 start_time = diveStartTime.ToUnixTimeStamp();
             return new PNFv13MetaData(
                 diveNumber,
                 hardwareType,
-                start_time,
+                diveStartTime.ToUnixTimeStamp(),
                 0,
                 dbVersion
             );
