@@ -41,7 +41,7 @@ namespace RawDiveLogs
         // Property to retrieve dive number
         public uint DiveNumber
         {
-            get { return (uint) metadata[PNFv7MetaData.DIVE_NUMBER_KEY]; }
+            get { return (uint) metadata[DIVE_NUMBER_KEY]; }
         }
 
         // Property to retrieve serial number
@@ -49,7 +49,7 @@ namespace RawDiveLogs
         {
             // The serial number is parsed from the file name by the factory, and the cast requires
             // it to be stored as a uint.
-            get { return (uint) metadata[PNFv7MetaData.SERIAL_NUMBER_KEY]; }
+            get { return (uint) metadata[SERIAL_NUMBER_KEY]; }
         }
 
         // Property to retrieve hardware type

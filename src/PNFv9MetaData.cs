@@ -41,7 +41,7 @@ namespace RawDiveLogs
         {
             // An exact uint unboxing cast; any other stored numeric type throws
             // InvalidCastException.
-            get { return (uint) metadata[PNFv9MetaData.DIVE_NUMBER_KEY]; }
+            get { return (uint) metadata[DIVE_NUMBER_KEY]; }
         }
 
         // Property to retrieve hardware type
