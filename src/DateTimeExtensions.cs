@@ -10,15 +10,13 @@ namespace ExtendedCoreParserUtilities
     /// </summary>
     public static class DateTimeExtensions
     {
-        private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1);
-
         /// <summary>
         /// Whole seconds from 1970-01-01 00:00:00 to the DateTime's own clock reading, with no
         /// time-zone conversion.
         /// </summary>
         public static UInt32 ToUnixTimeStamp(this DateTime dateTime)
         {
-            return (UInt32) ((dateTime.Ticks - UnixEpoch.Ticks) / TimeSpan.TicksPerSecond);
+            return (UInt32) ((dateTime.Ticks - DateTime.UnixEpoch.Ticks) / TimeSpan.TicksPerSecond);
         }
     }
 }
